@@ -20,10 +20,10 @@ namespace TelerikMVC3Test.Models
             // member.
             var items = new Dictionary<int, string>();
             items.Add(0, "---Select---");
-            items.Add(1, PasswordStrengthTypes.OnlyMinimumMaximumLength.ToString());
-            items.Add(2, PasswordStrengthTypes.LowerCaseUpperCase.ToString());
-            items.Add(3, PasswordStrengthTypes.LowerCaseUpperCaseNumber.ToString());
-            items.Add(4, PasswordStrengthTypes.LowerCaseUpperCaseNumberSpecialCharacter.ToString());
+            items.Add((int)PasswordStrengthTypes.OnlyMinimumMaximumLength, PasswordStrengthTypes.OnlyMinimumMaximumLength.ToString());
+            items.Add((int)PasswordStrengthTypes.LowerCaseUpperCase, PasswordStrengthTypes.LowerCaseUpperCase.ToString());
+            items.Add((int)PasswordStrengthTypes.LowerCaseUpperCaseNumber, PasswordStrengthTypes.LowerCaseUpperCaseNumber.ToString());
+            items.Add((int)PasswordStrengthTypes.LowerCaseUpperCaseNumberSpecialCharacter, PasswordStrengthTypes.LowerCaseUpperCaseNumberSpecialCharacter.ToString());
             PasswordStrengths = items;
         }
 
@@ -42,7 +42,7 @@ namespace TelerikMVC3Test.Models
         /// <summary>
         /// Range 1 to 4 rejects the default 0, so a strength must be chosen.
         /// </summary>
-        [Range(1, 4, ErrorMessage = "Error -> PasswordStrength")]
+        [Range((int)PasswordStrengthTypes.OnlyMinimumMaximumLength, (int)PasswordStrengthTypes.LowerCaseUpperCaseNumberSpecialCharacter, ErrorMessage = "Error -> PasswordStrength")]
         public PasswordStrengthTypes PasswordStrength { get; set; }
 
         public IEnumerable<ValidationResult> Validate(ValidationContext validationContext)
